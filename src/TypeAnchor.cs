@@ -1,0 +1,10 @@
+public enum TypeAnchor
+{
+    ScaleX,
+    Scale,
+    PointAnchor,
+    /// <summary>
+    /// A separate value, not a bitwise combination of Scale and PointAnchor.
+    /// </summary>
+    ScaleAndPointAnchor,
+}
