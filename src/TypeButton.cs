@@ -3,7 +3,7 @@
 /// </summary>
 public enum TypeButton
 {
-    ButtonPlay,
+    ButtonBegin,
     ButtonOne,
     ButtonTwo
 }
