@@ -27,3 +27,35 @@ public abstract class GameTest
 		for (int i = 0; i < n; i++) Engine.Step ();
 	}
 }
+
+// Tests through the host's scenes and typed commands.
+public abstract class HostTest : GameTest
+{
+	protected static void Load (string scene)
+	{
+		Host.Scenes.Register ();
+		Engine.LoadScene (scene);
+		Frames (30);
+	}
+
+	protected static void Do (params string[] commands)
+	{
+		foreach (string c in commands) Assert.True (Host.Program.Do (c), c);
+	}
+
+	// A tap at a world point, then n frames.
+	protected static void TapOnly (float x, float y, int n = 1)
+	{
+		Input.Tap (Camera.main.WorldToScreenPoint (new Vector3 (x, y, 0)));
+		Frames (n);
+	}
+
+	protected static T[] All<T> () where T : Component { return Engine.Live<T> ().ToArray (); }
+
+	protected static float[] PillarXs ()
+	{
+		return All<XulyCot> ().Where (p => p.name.StartsWith ("Cot") && !p.name.StartsWith ("CotHighScore")).Select (p => (float)System.Math.Round (p.transform.position.x, 2)).OrderByDescending (x => x).ToArray ();
+	}
+
+	protected static int Count (string name) { return Engine.objects.Count (g => g.name == name && !g.destroyed); }
+}

@@ -1,0 +1,116 @@
+using System.Collections;
+using UnityEngine;
+
+namespace Host
+{
+	// The animation assets' part: what each clip moves and which events it calls, frame by frame.
+	static class Clips
+	{
+		static IEnumerator Wait (float seconds)
+		{
+			float end = Time.time + seconds - Time.frame / 2;
+			while (Time.time < end) yield return null;
+		}
+
+		static void Call (Animator a, string method)
+		{
+			a.gameObject.SendMessage (method);
+		}
+
+		static IEnumerator Move (Transform t, float dy, float seconds, bool back)
+		{
+			float y = t.localPosition.y;
+			int n = System.Math.Max (1, (int)System.Math.Round (seconds / Time.frame));
+			for (int i = 1; i <= n; i++) {
+				float k = back ? 1 - Mathf.Abs (2f * i / n - 1) : (float)i / n;
+				t.localPosition = new Vector3 (t.localPosition.x, y + dy * k, t.localPosition.z);
+				yield return null;
+			}
+		}
+
+		// Character: nhay, nhay2.
+		public static IEnumerator Jump (Animator a)
+		{
+			yield return Move (a.transform, 1, 0.3f, true);
+			Call (a, "KiemTraNhay");
+		}
+
+		// Character: roi1, roi2.
+		public static IEnumerator Fall (Animator a)
+		{
+			Call (a, "GoiAmSeRoi");
+			yield return Move (a.transform, -2, 0.3f, false);
+			Call (a, "GoiHieuUngNuoc");
+		}
+
+		// An event some seconds after the trigger (pillars, the splash's goiman1, the quit prompt's Destroy).
+		public static System.Func<Animator, IEnumerator> After (string method, float seconds)
+		{
+			return a => Then (a, seconds, method);
+		}
+
+		static IEnumerator Then (Animator a, float seconds, string method)
+		{
+			yield return Wait (seconds);
+			Call (a, method);
+		}
+
+		// An event at the start and another some seconds later (character die, Cot6Tien, the crocodiles' casau2).
+		public static System.Func<Animator, IEnumerator> Both (string first, float seconds, string then)
+		{
+			return a => { Call (a, first); return Then (a, seconds, then); };
+		}
+
+		// Crocodile loai 0: casau3 moves its check point up onto the character.
+		public static IEnumerator CaSauCan (Animator a)
+		{
+			yield return Move (a.GetComponent<CaSau> ().CaSauCheckPlay, 3.3f, 0.5f, false);
+		}
+
+		// Shop: on appearing, the round's summary.
+		public static IEnumerator ShopHien (Animator a)
+		{
+			Call (a, "HienThiDiem");
+			Call (a, "HienThiCoinTong");
+			yield break;
+		}
+
+		// Shop: shop2 and shopluon open the shop panel.
+		public static IEnumerator ShopMo (Animator a)
+		{
+			yield return Wait (0.3f);
+			a.state = "panel";
+			Call (a, "KiemTraCheckLuon");
+		}
+
+		// Shop: shop1 shows the character panel, shop1b the coin panel; each takes the other panel away.
+		public static IEnumerator ShopChara (Animator a)
+		{
+			Call (a, "DestroyShop1b");
+			Call (a, "Shop2Chara");
+			yield return Wait (0.3f);
+			Call (a, "CheckVeTrue");
+		}
+
+		public static IEnumerator ShopCoin (Animator a)
+		{
+			Call (a, "DestroyShop2Chara");
+			Call (a, "GoiNutGcoinShop");
+			yield return Wait (0.3f);
+			Call (a, "CheckVeTrue");
+		}
+
+		// Shop: shopClose closes the panel, or from the summary starts a new round.
+		public static IEnumerator ShopDong (Animator a)
+		{
+			yield return Wait (0.3f);
+			if (a.state == "panel") {
+				a.state = "";
+				foreach (string m in new[] { "DestroyShop2Chara", "DestroyShop1b", "ShopClose", "CheckShop1", "CheckVeTrue" }) Call (a, m);
+			} else {
+				Call (a, "DestroyHienThi");
+				Call (a, "LoadMan");
+			}
+		}
+	}
+}
