@@ -61,6 +61,19 @@ namespace Host
 			return a => { Call (a, first); return Then (a, seconds, then); };
 		}
 
+		// Cot6Dichuyen: Cot6Tien carries the character one spot on: the pillar's top slides forward as the row
+		// moves back, then ChamCot6 half a second after ChamCot6dau.
+		public static IEnumerator Cot6Tien (Animator a)
+		{
+			Call (a, "ChamCot6dau");
+			BoxCollider2D top = a.GetComponent<BoxCollider2D> ();
+			for (int i = 1; i <= 3; i++) {
+				top.offset = new Vector2 (0.54f * i, top.offset.y);
+				yield return null;
+			}
+			yield return Then (a, 0.45f, "ChamCot6");
+		}
+
 		// Crocodile loai 0: casau3 moves its check point up onto the character.
 		public static IEnumerator CaSauCan (Animator a)
 		{

@@ -20,7 +20,7 @@ namespace Host
 		public static GameObject Character (string name, GameObject shop1)
 		{
 			GameObject go = Obj (name, -3.83f, -1.2f, null, "Sheep", Play);
-			Box2D (go, 0.8f, 1.8f, 0.1f);
+			Box2D (go, 0.8f, 1.8f, -0.25f);
 			Animator animator = Clips (go, ("nhay", Host.Clips.Jump), ("nhay2", Host.Clips.Jump), ("roi1", Host.Clips.Fall), ("roi2", Host.Clips.Fall), ("die", Host.Clips.Both ("ktdie", 0.5f, "die")));
 			GameObject amNhay = new GameObject ("AmNhay");
 			Add<AudioSource> (amNhay);
@@ -63,7 +63,7 @@ namespace Host
 			Add<Cot2_CheckPlay> (go, c => {
 				c.loai = loai; c.animator = animator; c.play = 1 << Play;
 				c.checkPlay = Spot ("checkPlay", 0, Top, go);
-				c.checkLoiCot6RoiXuong = Spot ("checkLoiCot6RoiXuong", 1.62f, Top, go);
+				c.checkLoiCot6RoiXuong = c.checkPlay;
 				Fill (c);
 			});
 			return Prefab (go);
@@ -79,7 +79,7 @@ namespace Host
 			g.Cot3Rong = Prefab (rong);
 			g.Cot4roiXuong = Checked (Pillar ("Cot4roiXuong", low, Dat, "Untagged", 4), 1, ("roixuong", Host.Clips.After ("roiXuong", 0.5f)));
 			g.Cot5Bang = Checked (Pillar ("Cot5Bang", ice, Dat, "Untagged", 5), 2, ("truot", Host.Clips.After ("roiXuong", 0.5f)));
-			g.Cot6Dichuyen = Checked (Pillar ("Cot6Dichuyen", ice, Dat, "Cot6", 6), 3, ("Cot6Tien", Host.Clips.Both ("ChamCot6dau", 0.5f, "ChamCot6")));
+			g.Cot6Dichuyen = Checked (Pillar ("Cot6Dichuyen", ice, Dat, "Cot6", 6), 3, ("Cot6Tien", Host.Clips.Cot6Tien));
 			g.Cot6Rong = Checked (Pillar ("Cot6Rong", -2, Cot6RongDie, "Cot6Rong"), 4);
 			GameObject coin = Obj ("Coin", 0, -1.2f, null, "Coin");
 			Add<CircleCollider2D> (coin, c => { c.radius = 0.3f; c.isTrigger = true; });

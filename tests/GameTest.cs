@@ -59,3 +59,27 @@ public abstract class HostTest : GameTest
 
 	protected static int Count (string name) { return Engine.objects.Count (g => g.name == name && !g.destroyed); }
 }
+
+// Man1 after the first tap: the side buttons are up and the next tap jumps.
+public abstract class PlayTest : HostTest
+{
+	protected PlayTest ()
+	{
+		PlayerPrefs.SetInt ("HuongDan", 112);
+		Load ("Man1");
+		Do ("left");
+	}
+
+	// Puts one of GoiCot's pillar prefabs in place of the pillar at x.
+	protected static GameObject Place (string kind, float x)
+	{
+		foreach (XulyCot p in All<XulyCot> ())
+			if (Mathf.Abs (p.transform.position.x - x) < 0.01f) Object.Destroy (p.gameObject);
+		GameObject prefab = (GameObject)typeof (GoiCot).GetField (kind).GetValue (All<GoiCot> ()[0]);
+		GameObject go = Object.Instantiate (prefab, new Vector3 (x, prefab.transform.position.y, 0), Quaternion.identity);
+		Frames (1);
+		return go;
+	}
+
+	protected static Sheep_Play Character () { return All<Sheep_Play> ().FirstOrDefault (); }
+}
