@@ -96,28 +96,28 @@ namespace Host
 			Call (a, "KiemTraCheckLuon");
 		}
 
-		// Shop: shop1 shows the character panel, shop1b the coin panel; each takes the other panel away.
-		public static IEnumerator ShopChara (Animator a)
+		// Shop: shop1 shows the character panel, shop1b the coin panel; each takes the other panel away. A
+		// panel already shown stays as it is.
+		public static System.Func<Animator, IEnumerator> ShopPanel (string panel, string hide, string show)
 		{
-			Call (a, "DestroyShop1b");
-			Call (a, "Shop2Chara");
-			yield return Wait (0.3f);
-			Call (a, "CheckVeTrue");
+			return a => Panel (a, panel, hide, show);
 		}
 
-		public static IEnumerator ShopCoin (Animator a)
+		static IEnumerator Panel (Animator a, string panel, string hide, string show)
 		{
-			Call (a, "DestroyShop2Chara");
-			Call (a, "GoiNutGcoinShop");
-			yield return Wait (0.3f);
-			Call (a, "CheckVeTrue");
+			if (a.state != panel) {
+				a.state = panel;
+				Call (a, hide);
+				Call (a, show);
+			}
+			yield return Then (a, 0.3f, "CheckVeTrue");
 		}
 
 		// Shop: shopClose closes the panel, or from the summary starts a new round.
 		public static IEnumerator ShopDong (Animator a)
 		{
 			yield return Wait (0.3f);
-			if (a.state == "panel") {
+			if (a.state != "") {
 				a.state = "";
 				foreach (string m in new[] { "DestroyShop2Chara", "DestroyShop1b", "ShopClose", "CheckShop1", "CheckVeTrue" }) Call (a, m);
 			} else {

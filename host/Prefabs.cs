@@ -117,7 +117,7 @@ namespace Host
 		{
 			GameObject go = Obj ("Shop1", 0, 0, null, "Shop");
 			Animator animator = Clips (go, ("", Host.Clips.ShopHien), ("shop2", Host.Clips.ShopMo), ("shopluon", Host.Clips.ShopMo),
-				("shop1", Host.Clips.ShopChara), ("shop1b", Host.Clips.ShopCoin), ("shopClose", Host.Clips.ShopDong));
+				("shop1", Host.Clips.ShopPanel ("chara", "DestroyShop1b", "Shop2Chara")), ("shop1b", Host.Clips.ShopPanel ("coin", "DestroyShop2Chara", "GoiNutGcoinShop")), ("shopClose", Host.Clips.ShopDong));
 			GameObject clickShop = new GameObject ("clickShop");
 			Add<DestroyCu> (clickShop);
 			Add<Shop> (go, s => {

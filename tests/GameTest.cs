@@ -63,11 +63,13 @@ public abstract class HostTest : GameTest
 // Man1 after the first tap: the side buttons are up and the next tap jumps.
 public abstract class PlayTest : HostTest
 {
-	protected PlayTest ()
+	protected PlayTest () : this (true) { }
+
+	protected PlayTest (bool firstTap)
 	{
 		PlayerPrefs.SetInt ("HuongDan", 112);
 		Load ("Man1");
-		Do ("left");
+		if (firstTap) Do ("left");
 	}
 
 	// Puts one of GoiCot's pillar prefabs in place of the pillar at x.
