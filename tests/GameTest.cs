@@ -57,6 +57,18 @@ public abstract class HostTest : GameTest
 		return All<XulyCot> ().Where (p => p.name.StartsWith ("Cot") && !p.name.StartsWith ("CotHighScore")).Select (p => (float)System.Math.Round (p.transform.position.x, 2)).OrderByDescending (x => x).ToArray ();
 	}
 
+	// What the commands printed (the stand-ins' lines).
+	protected static string Printed (params string[] commands) { return Printed (() => Do (commands)); }
+
+	protected static string Printed (System.Action act)
+	{
+		System.IO.TextWriter old = System.Console.Out;
+		var w = new System.IO.StringWriter ();
+		System.Console.SetOut (w);
+		try { act (); } finally { System.Console.SetOut (old); }
+		return w.ToString ();
+	}
+
 	protected static int Count (string name) { return Engine.objects.Count (g => g.name == name && !g.destroyed); }
 }
 

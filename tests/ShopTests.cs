@@ -39,6 +39,7 @@ public class ShopTests : PlayTest
 		Assert.Equal (1, Count ("GCoinShop(Clone)"));
 		Do ("esc");
 		Assert.Equal (0, Count ("GCoinShop(Clone)"));
+		Assert.Equal (0, Count ("QuitG(Clone)"));
 		Assert.Equal (1, Count ("Shop1(Clone)"));
 		Do (Close);
 		Assert.Equal (0, Count ("Shop1(Clone)"));
