@@ -50,8 +50,6 @@ public enum GADBannerSize { BANNER, SMART_BANNER }
 
 public class GoogleMobileAdBanner {
 	public int id;
-	public TextAnchor anchor;
-	public GADBannerSize size;
 }
 
 public class AndroidAdMob {
@@ -70,7 +68,7 @@ public class AndroidAdMob {
 	}
 
 	public GoogleMobileAdBanner CreateAdBanner (TextAnchor anchor, GADBannerSize size) {
-		GoogleMobileAdBanner banner = new GoogleMobileAdBanner { id = nextId++, anchor = anchor, size = size };
+		GoogleMobileAdBanner banner = new GoogleMobileAdBanner { id = nextId++ };
 		banners.Add (banner);
 		Debug.Log ("AdMob: banner " + banner.id + " created " + anchor + " " + size);
 		return banner;

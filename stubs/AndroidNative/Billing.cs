@@ -18,7 +18,6 @@ public class AndroidNativeSettings {
 
 public class BillingResult {
 	public bool isSuccess;
-	public string productId;
 }
 
 public class AndroidInventory {
@@ -49,6 +48,6 @@ public class AndroidInAppPurchaseManager {
 		bool ok = IsConnected && paid.Remove (productId);
 		if (ok) Inventory.owned.Add (productId);
 		Debug.Log ("Billing: purchase " + productId + (ok ? " paid" : " failed, unpaid"));
-		ActionProductPurchased (new BillingResult { isSuccess = ok, productId = productId });
+		ActionProductPurchased (new BillingResult { isSuccess = ok });
 	}
 }

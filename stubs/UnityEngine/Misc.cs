@@ -14,7 +14,6 @@ namespace UnityEngine
 		public static int GetInt (string key) { return GetInt (key, 0); }
 		public static int GetInt (string key, int defaultValue) { return values.TryGetValue (key, out int v) ? v : defaultValue; }
 		public static void SetInt (string key, int value) { values[key] = value; }
-		public static void DeleteAll () { values.Clear (); }
 		public static void Save ()
 		{
 			if (file != null) File.WriteAllLines (file, values.Select (p => p.Key + "=" + p.Value));
@@ -48,7 +47,7 @@ namespace UnityEngine
 		public static bool enabled = true;
 	}
 
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, LowerLeft, LowerCenter, LowerRight }
 
 	[AttributeUsage (AttributeTargets.Field)]
 	public class SerializeField : Attribute { }

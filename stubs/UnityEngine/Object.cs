@@ -28,10 +28,6 @@ namespace UnityEngine
 
 		public static void Destroy (Object obj) { Engine.Destroy (obj, 0); }
 		public static void Destroy (Object obj, float t) { Engine.Destroy (obj, t); }
-		public static T Instantiate<T> (T original) where T : Object
-		{
-			return Instantiate (original, ((GameObject)(Object)original).transform.position, Quaternion.identity);
-		}
 		public static T Instantiate<T> (T original, Vector3 position, Quaternion rotation) where T : Object
 		{
 			return (T)(Object)Engine.Clone ((GameObject)(Object)original, position, rotation);
@@ -46,7 +42,6 @@ namespace UnityEngine
 		internal List<Component> components = new List<Component> ();
 		public Transform transform { get; private set; }
 
-		public GameObject () : this ("New Game Object") { }
 		public GameObject (string name)
 		{
 			this.name = name;
@@ -98,7 +93,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		internal override bool Alive { get { return !destroyed && gameObject != null && !gameObject.destroyed; } }
 		public T GetComponent<T> () where T : class { return gameObject.GetComponent<T> (); }
