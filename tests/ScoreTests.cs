@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -38,7 +37,7 @@ public class ScoreTests : PlayTest
 		Assert.Equal (1, Count ("CotHighScore(Clone)"));
 		Assert.Equal (0, Count ("PhaoHoa(Clone)"));
 		Do ("left", "left", "left", "left");
-		Assert.Equal (1, Engine.objects.Count (g => g.name == "CotHighScore(Clone)"));
+		Assert.Equal (1, Count ("CotHighScore(Clone)"));
 		Assert.Equal (1, Count ("PhaoHoa(Clone)"));
 		Assert.Equal (1, Count ("AmDiemCao(Clone)"));
 	}
