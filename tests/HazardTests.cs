@@ -14,6 +14,7 @@ public class HazardTests : PlayTest
 		OnlineManager.ConnectGoogle ();
 		Place ("Cot3Rong", -2.06f);
 		PlayerPrefs.SetInt ("BestScore", 4);
+		Diem.ScoreCoin = 3;
 		Do ("left", "wait 1");
 		Assert.True (Triggered ("roi1"));
 		Assert.True (Triggered ("die"));

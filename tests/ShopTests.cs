@@ -89,7 +89,8 @@ public class ShopTests : PlayTest
 	{
 		OnlineManager.ConnectGoogle ();
 		PlayerPrefs.SetInt ("Score_Coin", 5);
-		Do ("tap 6.5 3.5", Coins, "tap 1.5 1.5");
+		Do ("tap 6.5 3.5", Coins);
+		Assert.Contains ("purchase 100gcoin failed", Printed ("tap 1.5 1.5"));
 		Assert.Equal (1, Count ("g100(Clone)"));
 		Assert.Equal (5, PlayerPrefs.GetInt ("Score_Coin"));
 	}
