@@ -3,12 +3,10 @@
 using UnityEngine;
 
 public class AndroidSocialGate {
-	public static string lastCaption, lastMessage, lastSubject;
+	public static string lastMessage;
 
 	public static void StartShareIntent (string caption, string message, string subject) {
-		lastCaption = caption;
 		lastMessage = message;
-		lastSubject = subject;
 		Debug.Log ("Share: intent \"" + message + "\"");
 	}
 }

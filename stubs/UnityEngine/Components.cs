@@ -10,19 +10,17 @@ namespace UnityEngine
 		// A clip is what the animation asset does, written by a host: it runs one frame a step. The "" clip
 		// plays when the object appears.
 		internal Dictionary<string, Func<Animator, IEnumerator>> clips = new Dictionary<string, Func<Animator, IEnumerator>> ();
-		internal List<string> triggers = new List<string> ();
 		// The clip's own record of where the state machine stands.
 		internal string state = "";
 		List<string> pending = new List<string> ();
 		Routine playing;
 		bool entered;
 
-		internal override void OnCloned () { triggers = new List<string> (); pending = new List<string> (); playing = null; entered = false; state = ""; }
+		internal override void OnCloned () { pending = new List<string> (); playing = null; entered = false; state = ""; }
 
 		// A trigger set again before its clip starts counts once; clips play one after another.
 		public void SetTrigger (string name)
 		{
-			triggers.Add (name);
 			Engine.triggers.Add (gameObject.name + " " + name);
 			if (clips.ContainsKey (name) && !pending.Contains (name)) pending.Add (name);
 		}

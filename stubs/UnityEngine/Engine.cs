@@ -64,18 +64,17 @@ namespace UnityEngine
 			return objects.FirstOrDefault (g => !g.destroyed && g.activeInHierarchy && match (g));
 		}
 
-		internal static object Call (Component target, string method, params object[] args)
+		internal static void Call (Component target, string method, params object[] args)
 		{
 			Type[] types = args.Select (a => a.GetType ()).ToArray ();
 			MethodInfo m = null;
 			for (Type t = target.GetType (); m == null && t != null; t = t.BaseType)
 				m = t.GetMethod (method, All | BindingFlags.DeclaredOnly, null, types, null);
-			if (m == null) return null;
-			try { return m.Invoke (target, args); }
+			if (m == null) return;
+			try { m.Invoke (target, args); }
 			catch (TargetInvocationException e) {
 				errors.Add (e.InnerException);
 				Debug.Log ("Exception in " + target.GetType ().Name + "." + method + ": " + e.InnerException);
-				return null;
 			}
 		}
 
