@@ -17,21 +17,27 @@ namespace Host
 			a.gameObject.SendMessage (method);
 		}
 
-		static IEnumerator Move (Transform t, float dy, float seconds, bool back)
+		static IEnumerator Move (Transform t, float dy, float seconds)
 		{
 			float y = t.localPosition.y;
 			int n = System.Math.Max (1, (int)System.Math.Round (seconds / Time.frame));
 			for (int i = 1; i <= n; i++) {
-				float k = back ? 1 - Mathf.Abs (2f * i / n - 1) : (float)i / n;
-				t.localPosition = new Vector3 (t.localPosition.x, y + dy * k, t.localPosition.z);
+				t.localPosition = new Vector3 (t.localPosition.x, y + dy * i / n, t.localPosition.z);
 				yield return null;
 			}
 		}
 
-		// Character: nhay, nhay2.
+		// Character: nhay, nhay2. Up in 3 frames, so a pillar sliding under a two-pillar jump passes clear of the
+		// body; at the top until frame 9, then down over 9 frames as an even jump comes down.
 		public static IEnumerator Jump (Animator a)
 		{
-			yield return Move (a.transform, 1, 0.3f, true);
+			Transform t = a.transform;
+			float y = t.localPosition.y;
+			for (int i = 1; i <= 18; i++) {
+				float k = i <= 9 ? System.Math.Min (1, i / 3f) : (18 - i) / 9f;
+				t.localPosition = new Vector3 (t.localPosition.x, y + k, t.localPosition.z);
+				yield return null;
+			}
 			Call (a, "KiemTraNhay");
 		}
 
@@ -39,7 +45,7 @@ namespace Host
 		public static IEnumerator Fall (Animator a)
 		{
 			Call (a, "GoiAmSeRoi");
-			yield return Move (a.transform, -2, 0.3f, false);
+			yield return Move (a.transform, -2, 0.3f);
 			Call (a, "GoiHieuUngNuoc");
 		}
 
@@ -77,7 +83,7 @@ namespace Host
 		// Crocodile loai 0: casau3 moves its check point up onto the character.
 		public static IEnumerator CaSauCan (Animator a)
 		{
-			yield return Move (a.GetComponent<CaSau> ().CaSauCheckPlay, 3.3f, 0.5f, false);
+			yield return Move (a.GetComponent<CaSau> ().CaSauCheckPlay, 3.3f, 0.5f);
 		}
 
 		// Shop: on appearing, the round's summary.

@@ -28,13 +28,17 @@ public class HazardTests : PlayTest
 		Assert.Equal (1, Count ("AmAnThit(Clone)"));
 	}
 
-	[Fact]
-	public void ARightTapJumpsAHoleOneSpotAhead ()
+	[Theory]
+	[InlineData ("Cot3Rong")]
+	[InlineData ("Cot5Bang")]
+	public void ARightTapJumpsAHoleOrAnIcyPillarOneSpotAhead (string kind)
 	{
-		Place ("Cot3Rong", -2.06f);
+		Place (kind, -2.06f);
 		Do ("right", "wait 1");
 		Assert.Equal (1, Diem.Score);
+		Assert.False (Triggered ("truot"));
 		Assert.False (Triggered ("roi1"));
+		Assert.False (Triggered ("die"));
 		Assert.NotNull (Character ());
 	}
 
