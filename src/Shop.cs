@@ -89,13 +89,13 @@ public class Shop : MonoBehaviour{
 
 	void Start () {
 
+		animator = GetComponent<Animator> ();	// lay component animator chieu khi bat dau game
 		// shopLuon == 1 starts the screen with the shop already open, so shopclose starts at 2
 		// instead of 1.
 		if (shopLuon == 1) {
 			shopclose = 2;
 			animator.SetTrigger ("shopluon");
 		}
-		animator = GetComponent<Animator> ();	// lay component animator chieu khi bat dau game
 		// Remembers the coin total so Update can redraw the digits only when it changes.
 		checkCoinRateShare = PlayerPrefs.GetInt ("Score_Coin");
 	

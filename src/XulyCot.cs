@@ -43,7 +43,8 @@ public class XulyCot : MonoBehaviour
     /// </summary>
     private bool khoaxuly = true, khoadichuyen = true;
     /// <summary>
-    /// x after the previous landing, used to spot a column that did not advance over a jump.
+    /// x after the previous landing (the spawn x before the first), used to spot a column that did
+    /// not advance over a jump.
     /// </summary>
     private float xuLyLoiCot;
     /// <summary>
@@ -66,6 +67,7 @@ public class XulyCot : MonoBehaviour
             animator = GetComponent<Animator>();
         vuaRa = true;
         toadox = transform.position.x;
+        xuLyLoiCot = toadox;
         // The windows are ±0.51 around 4.48, 2.11, -2.06, -3.83 and -5.45, and -0.3 to 0.12 around
         // -0.09. Any x at or below -6.38 (-6.88, -8.11) is lane 7. The ifs are independent and the
         // windows do not overlap, so at most one matches, and an x in a gap leaves checkchay

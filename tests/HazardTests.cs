@@ -127,5 +127,8 @@ public class HazardTests : PlayTest
 		Do ("left");
 		Assert.Equal (-2.06f, stuck.transform.position.x, 2);
 		Assert.Equal (new[] { 4.48f, 2.11f, -2.06f, -2.06f }, PillarXs ().Take (4));
+
+		// A new pillar's first step, here 2.11 to -0.09, is not taken for a stuck one.
+		Assert.Equal (-0.09f, Place ("Cot", 2.11f).transform.position.x, 2);
 	}
 }

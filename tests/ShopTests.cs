@@ -49,6 +49,8 @@ public class ShopTests : PlayTest
 	[Fact]
 	public void TheShopButtonOpensTheShopPanelBeforeTheFirstJump ()
 	{
+		// The screen fetches its own animator; here none is set on the prefab.
+		Character ().Shop1.GetComponent<Shop> ().animator = null;
 		Do ("tap 6.5 3.5");
 		Assert.Null (Character ());
 		Assert.Equal (1, Shop.shopLuon);
