@@ -133,12 +133,11 @@ public class XulyCot : MonoBehaviour
                     toadox = transform.position.x;
                     if (tiep == 1)
                     {
-                        // 1.185 is half of 2.37 = 4.48 - 2.11, so each step covers half the slide
-                        // to 2.11 before the snap.
-                        tx = 1.1850001f;
+                        // Each step covers half the slide from 4.48 to 2.11 before the snap.
+                        tx = (4.48f - 2.11f) / 2;
                         if (toadox > 2.11f + tx)
                         {
-                            transform.position = new Vector3(toadox - 1.1850001f, transform.position.y, transform.position.z);
+                            transform.position = new Vector3(toadox - (4.48f - 2.11f) / 2, transform.position.y, transform.position.z);
                             scalex = transform.localScale.x; scaley = transform.localScale.y;
                             transform.localScale = new Vector3(scalex - 0.01f, scaley - 0.016f, 0f);
                             t = Time.time + 0.001f;
@@ -211,10 +210,10 @@ public class XulyCot : MonoBehaviour
                     }
                     if (checkchay == 4)
                     {
-                        tx = 3.3899999f / chinhChuyen;
+                        tx = (5.45f - 2.06f) / chinhChuyen;
                         if (toadox > -5.45f + tx)
                         {
-                            transform.position = new Vector3(toadox - 3.3899999f / chinhChuyen, transform.position.y, transform.position.z);
+                            transform.position = new Vector3(toadox - (5.45f - 2.06f) / chinhChuyen, transform.position.y, transform.position.z);
                             scalex = transform.localScale.x; scaley = transform.localScale.y;
                             transform.localScale = new Vector3(scalex - 0.02f, scaley - 0.03f, 0f);
                             t = Time.time + 0.001f;
@@ -223,10 +222,10 @@ public class XulyCot : MonoBehaviour
                     }
                     if (checkchay == 5)
                     {
-                        tx = 3.0500002f / chinhChuyen;
+                        tx = (6.88f - 3.83f) / chinhChuyen;
                         if (toadox > -6.88f + tx)
                         {
-                            transform.position = new Vector3(toadox - 3.0500002f / chinhChuyen, transform.position.y, transform.position.z);
+                            transform.position = new Vector3(toadox - (6.88f - 3.83f) / chinhChuyen, transform.position.y, transform.position.z);
                             scalex = transform.localScale.x; scaley = transform.localScale.y;
                             transform.localScale = new Vector3(scalex - 0.02f, scaley - 0.038f, 0f);
                             t = Time.time + 0.001f;
@@ -235,10 +234,10 @@ public class XulyCot : MonoBehaviour
                     }
                     if (checkchay == 6)
                     {
-                        tx = 2.6599998f / chinhChuyen;
+                        tx = (8.11f - 5.45f) / chinhChuyen;
                         if (toadox > -8.11f + tx)
                         {
-                            transform.position = new Vector3(toadox - 2.6599998f / chinhChuyen, transform.position.y, transform.position.z);
+                            transform.position = new Vector3(toadox - (8.11f - 5.45f) / chinhChuyen, transform.position.y, transform.position.z);
                             scalex = transform.localScale.x; scaley = transform.localScale.y;
                             transform.localScale = new Vector3(scalex - 0.02f, scaley - 0.0368f, 0f);
                             t = Time.time + 0.001f;
@@ -250,7 +249,7 @@ public class XulyCot : MonoBehaviour
                     // lasts.
                     if (checkchay == 7)
                     {
-                        transform.position = new Vector3(toadox - 2.6599998f / chinhChuyen, transform.position.y, transform.position.z);
+                        transform.position = new Vector3(toadox - (8.11f - 5.45f) / chinhChuyen, transform.position.y, transform.position.z);
                         t = Time.time + 0.001f;
                     }
                 }
@@ -293,10 +292,10 @@ public class XulyCot : MonoBehaviour
                     }
                     if (checkchay == 1)
                     {
-                        tx = 2.3700001f / chinhChuyen;
+                        tx = (4.48f - 2.11f) / chinhChuyen;
                         if (toadox > 2.11f + tx)
                         {
-                            transform.position = new Vector3(toadox - 2.3700001f / chinhChuyen, transform.position.y, transform.position.z);
+                            transform.position = new Vector3(toadox - (4.48f - 2.11f) / chinhChuyen, transform.position.y, transform.position.z);
                             scalex = transform.localScale.x; scaley = transform.localScale.y;
                             transform.localScale = new Vector3(scalex - 0.01f, scaley - 0.016f, 0f);
                             t = Time.time + 0.001f;
@@ -305,10 +304,10 @@ public class XulyCot : MonoBehaviour
                     }
                     if (checkchay == 2)
                     {
-                        tx = 2.1999998f / chinhChuyen;
+                        tx = (2.11f + 0.09f) / chinhChuyen;
                         if (toadox > -0.09f + tx)
                         {
-                            transform.position = new Vector3(toadox - 2.1999998f / chinhChuyen, transform.position.y, transform.position.z);
+                            transform.position = new Vector3(toadox - (2.11f + 0.09f) / chinhChuyen, transform.position.y, transform.position.z);
                             scalex = transform.localScale.x; scaley = transform.localScale.y;
                             transform.localScale = new Vector3(scalex - 0.01f, scaley - 0.02f, 0f);
                             t = Time.time + 0.001f;
@@ -317,10 +316,10 @@ public class XulyCot : MonoBehaviour
                     }
                     if (checkchay == 3)
                     {
-                        tx = 1.9699999f / chinhChuyen;
+                        tx = (2.06f - 0.09f) / chinhChuyen;
                         if (toadox > -2.06f + tx)
                         {
-                            transform.position = new Vector3(toadox - 1.9699999f / chinhChuyen, transform.position.y, transform.position.z);
+                            transform.position = new Vector3(toadox - (2.06f - 0.09f) / chinhChuyen, transform.position.y, transform.position.z);
                             scalex = transform.localScale.x; scaley = transform.localScale.y;
                             transform.localScale = new Vector3(scalex - 0.01f, scaley - 0.01f, 0f);
                             t = Time.time + 0.001f;
@@ -351,10 +350,10 @@ public class XulyCot : MonoBehaviour
                     }
                     if (checkchay == 5)
                     {
-                        tx = 1.6199999f / chinhChuyen;
+                        tx = (5.45f - 3.83f) / chinhChuyen;
                         if (toadox > -5.45f + tx)
                         {
-                            transform.position = new Vector3(toadox - 1.6199999f / chinhChuyen, transform.position.y, transform.position.z);
+                            transform.position = new Vector3(toadox - (5.45f - 3.83f) / chinhChuyen, transform.position.y, transform.position.z);
                             scalex = transform.localScale.x; scaley = transform.localScale.y;
                             transform.localScale = new Vector3(scalex - 0.01f, scaley - 0.0204f, 0f);
                             t = Time.time + 0.001f;
@@ -363,10 +362,10 @@ public class XulyCot : MonoBehaviour
                     }
                     if (checkchay == 6)
                     {
-                        tx = 1.4300003f / chinhChuyen;
+                        tx = (6.88f - 5.45f) / chinhChuyen;
                         if (toadox > -6.88f + tx)
                         {
-                            transform.position = new Vector3(toadox - 1.4300003f / chinhChuyen, transform.position.y, transform.position.z);
+                            transform.position = new Vector3(toadox - (6.88f - 5.45f) / chinhChuyen, transform.position.y, transform.position.z);
                             scalex = transform.localScale.x; scaley = transform.localScale.y;
                             transform.localScale = new Vector3(scalex - 0.01f, scaley - 0.0184f, 0f);
                             t = Time.time + 0.001f;
@@ -375,7 +374,7 @@ public class XulyCot : MonoBehaviour
                     }
                     if (checkchay == 7)
                     {
-                        transform.position = new Vector3(toadox - 2.6599998f / chinhChuyen, transform.position.y, transform.position.z);
+                        transform.position = new Vector3(toadox - (8.11f - 5.45f) / chinhChuyen, transform.position.y, transform.position.z);
                         t = Time.time + 0.001f;
                     }
                 }
