@@ -42,7 +42,7 @@ public class NutAmthanhTong : MonoBehaviour {
 			khoa = false;
 			// Muting effects also forces background music muted, since 1 is odd.
 			PlayerPrefs.SetInt ("ChinhAmNen", 1);//- vô hiệu hóa bản nhạc nền
-			GameObject g1 = Instantiate (tatAm, this.transform.position, Quaternion.identity) as GameObject;
+			GameObject g1 = Instantiate (tatAm, this.transform.position, Quaternion.identity);
 			g1.transform.parent = this.gameObject.transform;
 		}
 		if (loai == 1) {
@@ -60,7 +60,7 @@ public class NutAmthanhTong : MonoBehaviour {
 			// count turns even.
 			if (PlayerPrefs.GetInt ("ChinhAmNen") % 2 == 1 && khoaNen == true) {//- vô hiệu hóa bản nhạc nền
 				khoaNen = false;
-				GameObject g1 = Instantiate (tatAm, this.transform.position, Quaternion.identity) as GameObject;
+				GameObject g1 = Instantiate (tatAm, this.transform.position, Quaternion.identity);
 				g1.transform.parent = this.gameObject.transform;
 			}else
 			if(PlayerPrefs.GetInt ("ChinhAmNen") % 2 == 0){
