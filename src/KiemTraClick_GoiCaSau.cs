@@ -43,10 +43,10 @@ public class KiemTraClick_GoiCaSau : MonoBehaviour {
 						ist = false;
 						// Any existing object named casau is removed before a new enemy is
 						// created.
-						GameObject ttthss = GameObject.Find("casau");
-						if (ttthss)
+						GameObject casau = GameObject.Find("casau");
+						if (casau)
 						{
-							Destroy(ttthss.gameObject) ;
+							Destroy(casau.gameObject) ;
 						}
 						GameObject go1 = GameObject.FindWithTag("CaSau");
 						if (!go1)
