@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Job 5: holes, special pillars, the crocodile and death; the pillar rules they rest on.
+// Holes, special pillars, the crocodile and death; the pillar rules they rest on.
 public class HazardTests : PlayTest
 {
 	static bool Triggered (string trigger) { return Engine.triggers.Any (t => t.EndsWith (trigger)); }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 11: the quit prompt.
+// The quit prompt.
 public class QuitTests : PlayTest
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 4: score, digits, best score, coins, the high-score marker and achievements.
+// Score, digits, best score, coins, the high-score marker and achievements.
 public class ScoreTests : PlayTest
 {
 	[Fact]

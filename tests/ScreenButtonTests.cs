@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 9 and 10: the sound buttons and the online buttons on the shop screen.
+// The sound buttons and the online buttons on the shop screen.
 public class ScreenButtonTests : PlayTest
 {
 	const string Effects = "tap 7.5 1.5", Music = "tap 7.5 0.5", Ad = "tap 6 -4.3";

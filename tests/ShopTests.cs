@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 6, 7 and 8: the shop screen, the character shop, the coin shop and remove-ads.
+// The shop screen, the character shop, the coin shop and remove-ads.
 public class ShopTests : PlayTest
 {
 	const string Open = "tap 0 0", Characters = "tap -6.5 1.5", Coins = "tap -6.5 0", Close = "tap 7 4";

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1, 2 and 3: the splash, the tutorial and jumping, from the host's start.
+// The splash, the tutorial and jumping, from the host's start.
 public class StartTests : HostTest
 {
 	[Fact]
